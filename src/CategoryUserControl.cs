@@ -6,7 +6,6 @@ using Business.Utils;
 
 namespace Business
 {
-    public delegate void OnLoadCompleteHandler(object sender, EventArgs e);
    
     public class CategoryUserControl:UserControl
     {

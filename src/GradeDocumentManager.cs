@@ -107,7 +107,7 @@ namespace Business
                         select x;
             foreach (var gradeDoc in query)
             {
-                gradeDoc.StatusId = (int)EnumDocumentStatus.Draft;
+                gradeDoc.StatusId = (int)EnumDocumentStatus.Drafted;
                 gradeDoc.DateLastUpdated = System.DateTime.Now;
                 // The current document becomes the row just loaded, which carries the new status
                 // and date.
