@@ -129,8 +129,9 @@ namespace Business
             gd.AssignmentId = AssignmentId;
             gd.StudentId = StudentId;
             gd.StatusId = (int)Status;
-            // The insert is only queued on this context and nothing here submits it.
+            // Submitted at once, as CreateDocument does, so the document gets its Id.
             essayGrader.GradeDocumentNew.InsertOnSubmit(gd);
+            essayGrader.SubmitChanges();
             _gradeDocument = gd;
             return gd;
         }

@@ -302,12 +302,12 @@ namespace Business
                 {
                     StringBuilder sb = new StringBuilder();
 
-                    // Category 1 is OPENFREEWRITE. Single() requires exactly one active opening
-                    // row; none or several throws and the whole letter becomes the exception
+                    // Category 1 is OPENFREEWRITE. A blank opening is not stored, so none gives null
+                    // and is left out; several throw and the whole letter becomes the exception
                     // message.
-                    string firstFreeWrite = gradeDoc.GradeDocumentValues.Where(x => x.SubCategoryValues.CategoryId == 1 && x.Active == true).Select(x => x.TextValue).Single();
-                    // Unlike the opening, this lookup ignores Active and tolerates absence, but
-                    // two closing rows still throw.
+                    string firstFreeWrite = gradeDoc.GradeDocumentValues.Where(x => x.SubCategoryValues.CategoryId == 1 && x.Active == true).Select(x => x.TextValue).SingleOrDefault();
+                    // Unlike the opening, this lookup ignores Active; it too tolerates absence, and
+                    // two closing rows throw.
                     string lastFreeWrite = gradeDoc.GradeDocumentValues.Where(x => x.SubCategoryValues.CategoryId == (int)EnumCategories.CLOSEFREEWRITE).Select(x => x.TextValue).SingleOrDefault();
 
                     // Salutation, e.g. a student named Ann gives "Ann," followed by a blank line.

@@ -85,6 +85,19 @@ namespace Business.Tests
         }
 
         [Fact]
+        public void CreateGradeDocumentStoresANewDocumentThatSaveCanSave()
+        {
+            _database.NewDocument();
+            GradeDocumentNew created = _manager.CreateGradeDocument();
+            Database.Value(EnumCategories.PRAISE).Checked = true;
+
+            _manager.Save();
+
+            Assert.Contains(_manager.GetAllDocuments(), x => x.Id == created.Id);
+            Assert.Single(StoredValues(created.Id));
+        }
+
+        [Fact]
         public void SaveWithAnEmptyValueListThrowsBeforeDeletingAnything()
         {
             int id = _database.NewDocument();

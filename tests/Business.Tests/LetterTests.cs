@@ -33,6 +33,18 @@ namespace Business.Tests
         }
 
         [Fact]
+        public void GetDocumentTextLeavesOutABlankOpening()
+        {
+            int id = _database.NewDocument();
+            Database.Value(EnumCategories.PRAISE).Checked = true;
+            _manager.Save();
+
+            string letter = new WordDocumentManager().GetDocumentText(id);
+
+            Assert.StartsWith("Ann Lee,\n\nYour thesis is clear and well placed.\n\n", letter);
+        }
+
+        [Fact]
         public void GetDocumentTextOfAnUnknownDocumentIsTheErrorMessage()
         {
             Assert.Equal("Sequence contains no elements", new WordDocumentManager().GetDocumentText(-1));
