@@ -13,10 +13,11 @@ namespace Business
         /// </summary>
         public String CreateStudent(Students std)
         {
-            Essaygrader essayGrader = new Essaygrader(ConnectionStringEssayGrader.Value);
-            
-            essayGrader.Students.InsertOnSubmit(std);
-            essayGrader.SubmitChanges();
+            using (Essaygrader essayGrader = new Essaygrader(ConnectionStringEssayGrader.Value))
+            {
+                essayGrader.Students.InsertOnSubmit(std);
+                essayGrader.SubmitChanges();
+            }
             return "";
         }
         

@@ -213,8 +213,8 @@ namespace Business
         #region DocumentHelperMethods
 
         /// <summary>
-        /// Concatenates the chosen comment of every value in one category into a single paragraph,
-        /// with no separator between comments. Any failure, such as a null SubCategoryValues,
+        /// Joins the chosen comment of every value in one category into a single paragraph, one
+        /// space between comments. Any failure, such as a null SubCategoryValues,
         /// yields an empty string, so the caller just drops the paragraph.
         /// </summary>
         protected string GetParagraphText(GradeDocumentNew gradeDoc, EnumCategories catid)
@@ -268,10 +268,10 @@ namespace Business
                             break;
 
                     }
-
+                    sb.Append(" ");
                 }
-                // The final Trim removes leading or trailing whitespace left by an empty first or
-                // last comment.
+                // The final Trim removes the space after the last comment, and any left by an empty
+                // first comment.
                 retStr = sb.ToString().Trim();
             }
             catch
@@ -406,7 +406,7 @@ namespace Business
         private void WriteContentToPackage(PackagePart part)
         {
             // Write the document content
-            string WORD_OPENXML_NAMESPACE = "http://schemas.openxmlformats.org/wordprocessingml/2006/3/main";
+            string WORD_OPENXML_NAMESPACE = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
 
             XmlDocument xmlDocument = new XmlDocument();
 
@@ -468,7 +468,7 @@ namespace Business
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

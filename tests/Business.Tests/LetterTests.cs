@@ -21,6 +21,7 @@ namespace Business.Tests
             Database.Value(EnumCategories.OPENFREEWRITE).Text = "A clear start.";
             Database.Value(EnumCategories.PRAISE).Checked = true;
             Database.Value(EnumCategories.PRAISE).SelectedComment = EnumCommentTypes.SystemComment3;
+            Database.Value(EnumCategories.PRAISE, 1).Checked = true;
             Database.Value(EnumCategories.DOCUMENTATION).Checked = true;
             Database.Value(EnumCategories.CLOSEFREEWRITE).Text = "Well done.";
             _manager.Save();
@@ -29,7 +30,7 @@ namespace Business.Tests
 
             string letter = new WordDocumentManager().GetDocumentText(id);
 
-            Assert.Equal("Ann Lee,\n\nA clear start.\n\nA clear thesis guides the whole essay.\n\nCite every source you quote.\n\nWell done.\n\nEssay 1\n\nB\n", letter);
+            Assert.Equal("Ann Lee,\n\nA clear start.\n\nA clear thesis guides the whole essay. Your examples are vivid and well chosen.\n\nCite every source you quote.\n\nWell done.\n\nEssay 1\n\nB\n", letter);
         }
 
         [Fact]

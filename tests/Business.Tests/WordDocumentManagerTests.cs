@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Business;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
@@ -9,20 +12,33 @@ namespace Business.Tests
 {
     public class WordDocumentManagerTests
     {
+        /// <summary>
+        /// Validates the file and returns the text of the message box it shows, closing the box;
+        /// null when none is shown.
+        /// </summary>
         private static string Validate(string path)
         {
-            TextWriter console = Console.Out;
-            StringWriter output = new StringWriter();
-            Console.SetOut(output);
+            string shown = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    // Mono's message box is a form that keeps its text in this field.
+                    shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.Close();
+                }
+            };
+            timer.Start();
             try
             {
                 WordDocumentManager.ValidateWordDocument(path);
             }
             finally
             {
-                Console.SetOut(console);
+                timer.Dispose();
             }
-            return output.ToString();
+            return shown;
         }
 
         [Fact]
@@ -35,7 +51,7 @@ namespace Business.Tests
             }
             try
             {
-                Assert.Equal("", Validate(path));
+                Assert.Null(Validate(path));
             }
             finally
             {
@@ -44,7 +60,7 @@ namespace Business.Tests
         }
 
         [Fact]
-        public void MissingFileIsReportedOnTheConsole()
+        public void MissingFileIsReportedInAMessageBox()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".docx");
 
