@@ -350,13 +350,13 @@ namespace Business
         }
 
         /// <summary>
-        /// Changes every active document with StatusId 1, not only the current one.
+        /// Changes every active Saved document, not only the current one.
         /// </summary>
         public void UpdateFromSavedToExported()
         {
             Essaygrader essayGrader = new Essaygrader(ConnectionStringEssayGrader.Value);
             var query = from x in essayGrader.GradeDocumentNew
-                        where x.StatusId == 1 && x.Active == true
+                        where x.StatusId == (int)EnumDocumentStatus.Saved && x.Active == true
                         select x;
             foreach (var y in query)
             {

@@ -14,8 +14,7 @@ namespace Business
         public enum EnumCategories : int
         {
             /// <summary>
-            /// These values match CategoryId in the database; OPENFREEWRITE is also used as the
-            /// literal 1.
+            /// These values match CategoryId in the database.
             /// </summary>
             OPENFREEWRITE = 1,
             PRAISE,

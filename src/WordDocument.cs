@@ -302,10 +302,9 @@ namespace Business
                 {
                     StringBuilder sb = new StringBuilder();
 
-                    // Category 1 is OPENFREEWRITE. A blank opening is not stored, so none gives null
-                    // and is left out; several throw and the whole letter becomes the exception
-                    // message.
-                    string firstFreeWrite = gradeDoc.GradeDocumentValues.Where(x => x.SubCategoryValues.CategoryId == 1 && x.Active == true).Select(x => x.TextValue).SingleOrDefault();
+                    // A blank opening is not stored, so none gives null and is left out; several
+                    // throw and the whole letter becomes the exception message.
+                    string firstFreeWrite = gradeDoc.GradeDocumentValues.Where(x => x.SubCategoryValues.CategoryId == (int)EnumCategories.OPENFREEWRITE && x.Active == true).Select(x => x.TextValue).SingleOrDefault();
                     // Unlike the opening, this lookup ignores Active; it too tolerates absence, and
                     // two closing rows throw.
                     string lastFreeWrite = gradeDoc.GradeDocumentValues.Where(x => x.SubCategoryValues.CategoryId == (int)EnumCategories.CLOSEFREEWRITE).Select(x => x.TextValue).SingleOrDefault();
