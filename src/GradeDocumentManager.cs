@@ -171,8 +171,6 @@ namespace Business
           
             var queryLoop = from x in SCVCollection
                             where x.Checked == true || (x.Text != null && x.Text.Trim() != string.Empty)
-                                ? true
-                                : false
                             select x;
             // The delete and the inserts are queued on the same context and are applied together
             // by the single SubmitChanges at the end.

@@ -316,8 +316,7 @@ namespace Business
 
                     // Category order here sets paragraph order in the letter, PRAISE first and
                     // DOCUMENTATION last.
-                    string sbStr = null;
-                    sbStr = GetParagraphText(gradeDoc, EnumCategories.PRAISE);
+                    string sbStr = GetParagraphText(gradeDoc, EnumCategories.PRAISE);
                     if (sbStr.Length > 0)
                         sb.Append(sbStr + "\n" + "\n");
                     sbStr = GetParagraphText(gradeDoc, EnumCategories.ORGANIZATION);
@@ -346,7 +345,7 @@ namespace Business
                     if (gradeDoc.Grades != null)
                     {
                         // A named grade is preferred; otherwise the stored GradeValue is written.
-                        sb.AppendLine(gradeDoc.Grades != null && gradeDoc.Grades.Name != null ? gradeDoc.Grades.Name : gradeDoc.GradeValue);
+                        sb.AppendLine(gradeDoc.Grades.Name != null ? gradeDoc.Grades.Name : gradeDoc.GradeValue);
                     }
 
                     return sb.ToString();
@@ -374,7 +373,6 @@ namespace Business
             RunFonts runFonts = new RunFonts() { Ascii = "Times New Roman" };
 
             run1Properties.Append(runFonts);
-            FontSize fontSize = new FontSize();
             // Font size is in half-points, so "24" is 12 pt.
             run1Properties.Append(new FontSize() { Val = "24" });
 
