@@ -169,28 +169,28 @@ namespace Business
             
             //delete all the old values
           
-            var queryLoop = from x in SCVCollection
-                            where x.Checked == true || (x.Text != null && x.Text.Trim() != string.Empty)
-                            select x;
+            var valuesToSave = from x in SCVCollection
+                               where x.Checked == true || (x.Text != null && x.Text.Trim() != string.Empty)
+                               select x;
             // The delete and the inserts are queued on the same context and are applied together
             // by the single SubmitChanges at the end.
             essayGrader.GradeDocumentValues.DeleteAllOnSubmit(delQuery);
             //add the the values
-            foreach (var y in queryLoop)
+            foreach (var scv in valuesToSave)
             {
                 GradeDocumentValues gdv = new GradeDocumentValues();
-                gdv.SubCategoryValueId = y.SubCategoryValueId;
-                gdv.BoolValue = y.Checked;
-                gdv.TextValue = y.Text;
+                gdv.SubCategoryValueId = scv.SubCategoryValueId;
+                gdv.BoolValue = scv.Checked;
+                gdv.TextValue = scv.Text;
                 gdv.Active = true;
                 // A SelectedComment of 0 is stored as the default comment type instead.
-                if (y.SelectedComment == 0)
+                if (scv.SelectedComment == 0)
                 {
                     gdv.CommentId = (int)EnumComment.DefaultComment;
                 }
                 else
                 {
-                    gdv.CommentId = (int)y.SelectedComment;
+                    gdv.CommentId = (int)scv.SelectedComment;
                 }
                 gdv.GradeDocumentId = CurrentGradeDocument.Id;
                 
@@ -200,12 +200,12 @@ namespace Business
             // on the line that assigns _gradeDocument below.
             CurrentGradeDocument.StatusId = (int)EnumDocumentStatus.Saved;
             //i need to make a call to the db and updated it. doing it explicitly because GradeDocument.DateLastUpdated is null from a load
-            var x1 = (from x in essayGrader.GradeDocumentNew
-                     where x.Id == CurrentGradeDocument.Id
-                     select x).Single();
-            x1.StatusId =(int) EnumDocumentStatus.Saved;
-            x1.DateLastUpdated = System.DateTime.Now;
-            _gradeDocument = x1;
+            var gradeDoc = (from x in essayGrader.GradeDocumentNew
+                           where x.Id == CurrentGradeDocument.Id
+                           select x).Single();
+            gradeDoc.StatusId =(int) EnumDocumentStatus.Saved;
+            gradeDoc.DateLastUpdated = System.DateTime.Now;
+            _gradeDocument = gradeDoc;
             essayGrader.SubmitChanges();
 
         }
@@ -246,16 +246,16 @@ namespace Business
 
             // Only entries with a matching active stored value are updated. All other entries keep
             // the values FillSCVCollection gave them.
-            var myQuery = from x in SCVCollection join y in documentValueQuery on (int?)x.SubCategoryValueId equals y.SubCategoryValueId
-                          select new { x = x, y = y };
+            var storedValues = from x in SCVCollection join y in documentValueQuery on (int?)x.SubCategoryValueId equals y.SubCategoryValueId
+                               select new { scv = x, value = y };
             
 
             //now go and populate the indivdual values
-            foreach (var x in myQuery)
+            foreach (var pair in storedValues)
             {
-                x.x.Checked = x.y.BoolValue.Value;
-                x.x.Text = x.y.TextValue;
-                x.x.SelectedComment = (EnumCommentTypes)x.y.CommentId;
+                pair.scv.Checked = pair.value.BoolValue.Value;
+                pair.scv.Text = pair.value.TextValue;
+                pair.scv.SelectedComment = (EnumCommentTypes)pair.value.CommentId;
             }
             // If no row has this id, the previous current document stays in place.
             foreach (var gd in documentQuery)
@@ -297,38 +297,38 @@ namespace Business
             var query = from x in essayGrader.SubCategoryValues
                         where x.Id == SubCategoryValueId
                         select x;
-            SubCategoryValues tempList=query.Single();
+            SubCategoryValues subCategoryValue=query.Single();
 
-            var query2 =(from x in SCVCollection
-                        where x.SubCategoryValueId == SubCategoryValueId
-                        select x).Single();
+            var scv =(from x in SCVCollection
+                      where x.SubCategoryValueId == SubCategoryValueId
+                      select x).Single();
             // Comment types not listed here change nothing, but SubmitChanges still runs.
             switch (ctype)
             {
                 case EnumCommentTypes.SystemComment1:
-                    tempList.SystemComment1 = value;
-                    query2.SystemComment1 = value;
+                    subCategoryValue.SystemComment1 = value;
+                    scv.SystemComment1 = value;
                     break;
                                     
                 case EnumCommentTypes.SystemComment2:
-                    tempList.SystemComment2 = value;
-                    query2.SystemComment2 = value;
+                    subCategoryValue.SystemComment2 = value;
+                    scv.SystemComment2 = value;
                     break;
                 case EnumCommentTypes.SystemComment3:
-                    tempList.SystemComment3 = value;
-                    query2.SystemComment3 = value;
+                    subCategoryValue.SystemComment3 = value;
+                    scv.SystemComment3 = value;
                     break;
                 case EnumCommentTypes.CustomComment1:
-                    tempList.CustomComment1 = value;
-                    query2.CustomComment1 = value;
+                    subCategoryValue.CustomComment1 = value;
+                    scv.CustomComment1 = value;
                     break;
                 case EnumCommentTypes.CustomComment2:
-                    tempList.CustomComment2 = value;
-                    query2.CustomComment2 = value;
+                    subCategoryValue.CustomComment2 = value;
+                    scv.CustomComment2 = value;
                     break;
                 case EnumCommentTypes.CustomComment3:
-                    tempList.CustomComment3 = value;
-                    query2.CustomComment3 = value;
+                    subCategoryValue.CustomComment3 = value;
+                    scv.CustomComment3 = value;
                     break;
             }
             essayGrader.SubmitChanges();
@@ -340,10 +340,10 @@ namespace Business
         public void SaveEmail(string email)
         { 
             Essaygrader essayGrader = new Essaygrader(ConnectionStringEssayGrader.Value);
-            var query = (from x in essayGrader.Students
-                        where x.Id == _gradeDocument.Students.Id
-                        select x).Single();
-            query.Email = email;
+            var student = (from x in essayGrader.Students
+                          where x.Id == _gradeDocument.Students.Id
+                          select x).Single();
+            student.Email = email;
             essayGrader.SubmitChanges();
         }
 
