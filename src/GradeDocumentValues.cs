@@ -4,7 +4,6 @@ namespace Business
     using System.ComponentModel;
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
-    using System.Threading;
 
     /// <summary>
     /// Entity for the gradeDocumentValues table. Each row holds one value (int, bool or text)
@@ -26,8 +25,6 @@ namespace Business
         private EntityRef<Comments> _Comments;
         private EntityRef<GradeDocumentNew> _GradeDocumentNew;
         private EntityRef<SubCategoryValues> _SubCategoryValues;
-        private PropertyChangingEventHandler _propertyChanging;
-        private PropertyChangedEventHandler _propertyChanged;
 
         /// <summary>
         /// The three references start empty and unloaded, which lets the association setters below
@@ -310,84 +307,29 @@ namespace Business
             }
         }
 
-        public event PropertyChangingEventHandler PropertyChanging
-        {
-            add
-            {
-                PropertyChangingEventHandler handler = this._propertyChanging;
-                PropertyChangingEventHandler handler2;
-                do
-                {
-                    handler2 = handler;
-                    // Lock-free add: combine with the snapshot and publish only if no other thread
-                    // changed the field meanwhile; otherwise retry with the value CompareExchange
-                    // returned.
-                    handler = Interlocked.CompareExchange<PropertyChangingEventHandler>(ref this._propertyChanging, (PropertyChangingEventHandler) Delegate.Combine(handler2, value), handler);
-                }
-                while (handler != handler2);
-            }
-            
-            remove
-            {
-                PropertyChangingEventHandler handler = this._propertyChanging;
-                PropertyChangingEventHandler handler2;
-                do
-                {
-                    handler2 = handler;
-                    // Same retry pattern as add; removing a handler that was never added leaves
-                    // the list unchanged.
-                    handler = Interlocked.CompareExchange<PropertyChangingEventHandler>(ref this._propertyChanging, (PropertyChangingEventHandler) Delegate.Remove(handler2, value), handler);
-                }
-                while (handler != handler2);
-            }
-        }
+        public event PropertyChangingEventHandler PropertyChanging;
 
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            add
-            {
-                PropertyChangedEventHandler handler = this._propertyChanged;
-                PropertyChangedEventHandler handler2;
-                do
-                {
-                    handler2 = handler;
-                    handler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, (PropertyChangedEventHandler) Delegate.Combine(handler2, value), handler);
-                }
-                while (handler != handler2);
-            }
-            
-            remove
-            {
-                PropertyChangedEventHandler handler = this._propertyChanged;
-                PropertyChangedEventHandler handler2;
-                do
-                {
-                    handler2 = handler;
-                    handler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, (PropertyChangedEventHandler) Delegate.Remove(handler2, value), handler);
-                }
-                while (handler != handler2);
-            }
-        }
+        public event PropertyChangedEventHandler PropertyChanged;
 
         protected virtual void SendPropertyChanging()
         {
             // The change tracker and other listeners are told before the field is written, so they
             // can capture the old value.
-            if (this._propertyChanging != null)
+            if (this.PropertyChanging != null)
             {
                 // One shared args instance with an empty property name is reused for every change,
                 // so listeners cannot tell which property is about to change.
-                this._propertyChanging(this, emptyChangingEventArgs);
+                this.PropertyChanging(this, emptyChangingEventArgs);
             }
         }
 
         protected virtual void SendPropertyChanged(string propertyName)
         {
-            if (this._propertyChanged != null)
+            if (this.PropertyChanged != null)
             {
                 // A new args object carries the property name; callers pass the property's own
                 // name as a string literal, so renaming a property needs the literal updated too.
-                this._propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
 
